@@ -1,0 +1,1 @@
+// Stand-in for System.ServiceModel.Activities (workflow messaging activities), which Mono lacks.
