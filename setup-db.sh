@@ -4,7 +4,7 @@ set -euo pipefail
 cd "$(dirname "$0")"
 dir=${1:-data}
 mkdir -p "$dir"
-for schema in 011_EntityServices/northwnd.sql; do
+for schema in 011_EntityServices/northwnd.sql TravelDataLib/TravelRequests.sql; do
   db=$dir/$(basename "$schema" .sql).db
   rm -f "$db"
   sqlite3 "$db" < "$schema"
