@@ -4,9 +4,12 @@ using System.IO;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Windows.Markup;
 using System.Xaml;
 using System.Xml;
+
+[assembly: InternalsVisibleTo("System.ServiceModel.Activities")]
 
 [assembly: XmlnsDefinition("http://schemas.microsoft.com/netfx/2009/xaml/activities", "System.Activities")]
 [assembly: XmlnsDefinition("http://schemas.microsoft.com/netfx/2009/xaml/activities", "System.Activities.Statements")]
@@ -110,6 +113,15 @@ namespace System.Activities
         internal T Get<T>(object location)
         {
             return Values.TryGetValue(location, out object value) ? (T)value : default(T);
+        }
+
+        internal object[] BindAll(IEnumerable<Argument> arguments)
+        {
+            return arguments.Select(argument =>
+            {
+                argument.Bind(this);
+                return this[argument];
+            }).ToArray();
         }
 
         internal object OwnerArgument(string name)

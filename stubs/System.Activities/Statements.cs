@@ -132,13 +132,20 @@ namespace System.Activities.Expressions
         protected override TResult Execute(CodeActivityContext context)
         {
             object target = TargetObject == null ? null : context[TargetObject];
-            foreach (var parameter in Parameters)
-            {
-                parameter.Bind(context);
-            }
             var method = (TargetType ?? target.GetType()).GetMethod(MethodName,
                 Parameters.Select(p => p.GetType().GetGenericArguments()[0]).ToArray());
-            return (TResult)method.Invoke(target, Parameters.Select(p => context[p]).ToArray());
+            return (TResult)method.Invoke(target, context.BindAll(Parameters));
+        }
+    }
+
+    [ContentProperty("Arguments")]
+    public sealed class New<TResult> : CodeActivity<TResult>
+    {
+        public Collection<Argument> Arguments { get; } = new Collection<Argument>();
+
+        protected override TResult Execute(CodeActivityContext context)
+        {
+            return (TResult)Activator.CreateInstance(typeof(TResult), context.BindAll(Arguments));
         }
     }
 }

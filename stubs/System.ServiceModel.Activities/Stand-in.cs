@@ -1,1 +1,0 @@
-// Stand-in for System.ServiceModel.Activities (workflow messaging activities), which Mono lacks.
