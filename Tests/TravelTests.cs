@@ -39,6 +39,15 @@ namespace Tests
             return msg.Id;
         }
 
+        internal static Process StartVendor()
+        {
+            string vendor = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../012_VendorReservationService/bin/Debug/VendorReservationService.exe");
+            var start = new ProcessStartInfo("mono", vendor) { RedirectStandardInput = true, RedirectStandardOutput = true, UseShellExecute = false };
+            var process = Process.Start(start);
+            StringAssert.StartsWith(process.StandardOutput.ReadLine(), "Vendor reservation service listening");
+            return process;
+        }
+
         private static void Decide(string id, bool isApproved)
         {
             var client = new RequestTravelServiceClient(new BasicHttpBinding(), new EndpointAddress("http://127.0.0.1:8010/ManagerApproval"));
@@ -67,16 +76,13 @@ namespace Tests
         [TestMethod]
         public void ApprovalBooksAtTheVendorAndFailsWithoutIt()
         {
-            string vendor = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../012_VendorReservationService/bin/Debug/VendorReservationService.exe");
-            var start = new ProcessStartInfo("mono", vendor) { RedirectStandardInput = true, RedirectStandardOutput = true, UseShellExecute = false };
-            using (var process = Process.Start(start))
+            using (Process vendor = StartVendor())
             {
-                StringAssert.StartsWith(process.StandardOutput.ReadLine(), "Vendor reservation service listening");
                 string approved = SendRequest();
                 Decide(approved, true);
                 Assert.AreEqual("1 1", Read(approved, "IsApproved || ' ' || IsComplete"));
-                process.StandardInput.WriteLine();
-                process.WaitForExit();
+                vendor.StandardInput.WriteLine();
+                vendor.WaitForExit();
             }
             string failing = SendRequest();
             Assert.ThrowsExactly<FaultException>(() => Decide(failing, true));

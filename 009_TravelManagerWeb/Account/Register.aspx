@@ -1,0 +1,9 @@
+<%@ Page Title="Register" Language="C#" MasterPageFile="~/Site.Master" Inherits="TravelManagerWeb.Account.Register" %>
+<asp:Content ContentPlaceHolderID="MainContent" runat="server">
+    <asp:CreateUserWizard ID="RegisterUser" runat="server" OnCreatedUser="RegisterUser_CreatedUser">
+        <WizardSteps>
+            <asp:CreateUserWizardStep ID="RegisterUserWizardStep" runat="server" />
+            <asp:CompleteWizardStep runat="server" />
+        </WizardSteps>
+    </asp:CreateUserWizard>
+</asp:Content>

@@ -1,0 +1,21 @@
+CREATE TABLE Users (
+    pId GUID PRIMARY KEY NOT NULL,
+    Username TEXT NOT NULL,
+    ApplicationName TEXT NOT NULL,
+    Email TEXT,
+    Comment TEXT,
+    Password TEXT NOT NULL,
+    PasswordQuestion TEXT,
+    PasswordAnswer TEXT,
+    IsApproved BOOLEAN,
+    LastActivityDate DATETIME,
+    LastLoginDate DATETIME,
+    LastPasswordChangedDate DATETIME,
+    CreationDate DATETIME,
+    IsLockedOut BOOLEAN,
+    LastLockedOutDate DATETIME,
+    FailedPasswordAttemptCount INTEGER,
+    FailedPasswordAttemptWindowStart DATETIME,
+    FailedPasswordAnswerAttemptCount INTEGER,
+    FailedPasswordAnswerAttemptWindowStart DATETIME
+);
