@@ -51,6 +51,7 @@ namespace Tests
             var request = (HttpWebRequest)WebRequest.Create(url);
             request.CookieContainer = cookies;
             request.AllowAutoRedirect = false;
+            request.UserAgent = "Mozilla/5.0 (X11; Linux x86_64) AppleWebKit/537.36 (KHTML, like Gecko) Chrome/120.0 Safari/537.36";
             if (body != null)
             {
                 request.Method = "POST";

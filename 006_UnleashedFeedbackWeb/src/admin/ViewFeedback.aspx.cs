@@ -42,6 +42,11 @@ namespace UnleashedFeedbackWeb.admin
             ObjectDataSource1.DataBind();
         }
 
+        protected void ButtonSubmit_Click(object sender, EventArgs e)
+        {
+            this.SetPartition(TextBoxPartition.Text);
+        }
+
         protected void ButtonMarkReplied_Click(object sender, EventArgs e)
         {
             // Mark the selected row as "Reply Sent".
