@@ -23,7 +23,7 @@ namespace System.Activities
 
         public Func<Activity> Implementation { get; set; }
 
-        internal IEnumerable<Argument> Arguments()
+        internal IEnumerable<Argument> GetArguments()
         {
             return GetType().GetProperties()
                 .Where(p => typeof(Argument).IsAssignableFrom(p.PropertyType))
@@ -33,7 +33,7 @@ namespace System.Activities
 
         internal void Run(ActivityContext context)
         {
-            var arguments = Arguments();
+            var arguments = GetArguments();
             foreach (var argument in arguments)
             {
                 argument.Bind(context);
