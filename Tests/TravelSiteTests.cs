@@ -31,7 +31,10 @@ namespace Tests
         public void RegisteredUserLandsLoggedInAndLogsInOnlyWithThePassword()
         {
             string user = "u" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            StringAssert.Contains(Register(user).Page, "Welcome <span>" + user + "</span>");
+            Browser browser = Register(user);
+            StringAssert.Contains(browser.Page, "Welcome <span>" + user + "</span>");
+            string logout = Regex.Match(browser.Page, "__doPostBack\\(&#39;(ctl00\\$HeadLoginView\\$[^&]*)&#39;,&#39;&#39;\\)\">Logout").Groups[1].Value;
+            StringAssert.Contains(browser.Post("__EVENTTARGET", logout), ">Log In</a>");
             StringAssert.Contains(LogIn(user, "first#pass1"), "Welcome <span>" + user + "</span>");
             StringAssert.Contains(LogIn(user, "wrong#pass1"), "Your login attempt was not successful");
         }

@@ -61,7 +61,7 @@ namespace Tests
             string id = Guid.NewGuid().ToString();
             TravelRequestDataAccess.Save(new TravelRequestMsg { Id = id, RequesterId = "jdoe", TravelEstimate = 99.5, ApprovalManagerId = "jdoemgr" });
             Assert.AreEqual("99.5 jdoemgr 0 0", Read(id, "TravelEstimate || ' ' || ApprovalManagerId || ' ' || IsApproved || ' ' || IsComplete"));
-            TravelDataLib.TravelRequestDataAccess.Complete(new TravelRequestMsg { Id = id, IsApproved = true, ApprovalManagerId = "boss" });
+            TravelRequestDataAccess.Complete(new TravelRequestMsg { Id = id, IsApproved = true, ApprovalManagerId = "boss" });
             Assert.AreEqual("1 boss 1", Read(id, "IsApproved || ' ' || ApprovalManagerId || ' ' || IsComplete"));
         }
 
