@@ -37,8 +37,7 @@ namespace System.ServiceModel.Activities
         internal override void InternalExecute(ActivityContext context)
         {
             object message = context.BindAll(new[] { Content.Message })[0];
-            string endpoint = EndpointConfigurationName
-                ?? (string)context.Owner.GetType().GetProperty("EndpointConfigurationName").GetValue(context.Owner);
+            string endpoint = EndpointConfigurationName ?? (string)context.OwnerArgument("EndpointConfigurationName");
             var factory = CreateFactory(endpoint);
             try
             {
