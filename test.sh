@@ -4,7 +4,7 @@ cd "$(dirname "$0")"
 dotnet build All.slnx
 export SQLCLIENT_DATA_DIR=$PWD/run/test-data
 ./setup-db.sh "$SQLCLIENT_DATA_DIR"
-trap 'exec 3>&-; kill ${azurite:-} 2>/dev/null; for port in 8011 8009 8006 8005; do ./serve.sh stop $port; done; wait' EXIT
+trap 'exec 3>&-; kill ${azurite:-} 2>/dev/null || true; for port in 8011 8009 8006 8005; do ./serve.sh stop $port; done; wait' EXIT
 rm -rf run/azurite run/hello-site && mkdir -p run/hello-site
 ./node_modules/.bin/azurite-table --tableHost 127.0.0.1 --tablePort 10002 --location run/azurite --silent --disableTelemetry &
 azurite=$!
