@@ -56,9 +56,9 @@ namespace Tests
         }
 
         [TestMethod]
-        public void MissingOrDuplicateIdFailsWithTheServiceFault()
+        public void MissingIdGivesNoCustomerAndADuplicateIdFailsWithTheServiceFault()
         {
-            Assert.ThrowsExactly<FaultException>(() => Client().GetCustomer("NONE0"));
+            Assert.IsNull(Client().GetCustomer("NONE0"));
             var existing = Client().GetCustomer("BLUEH");
             Assert.ThrowsExactly<FaultException>(() => Client().CreateCustomer(existing));
             Assert.AreEqual("Ana Ruiz", Client().GetCustomer("BLUEH").Name);

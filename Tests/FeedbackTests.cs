@@ -59,9 +59,10 @@ namespace Tests
         }
 
         [TestMethod]
-        public void BrowserValidatorsRefuseAnEmptyNameOrAMalformedEmail()
+        public void ValidatorsRefuseAnEmptyNameOrAMalformedEmailInTheBrowserAndOnTheServer()
         {
-            string page = new Browser().Get(Site + "default.aspx");
+            var browser = new Browser();
+            string page = browser.Get(Site + "default.aspx");
             foreach (var field in new[] { "TextBoxName", "TextBoxEmail", "TextBoxMessage" })
             {
                 StringAssert.Contains(page, ".controltovalidate = \"ctl00_ContentPlaceHolderMain_" + field + "\"");
@@ -70,6 +71,18 @@ namespace Tests
             string expression = Regex.Unescape(Regex.Match(page, "validationexpression = \"([^\"]*)\"").Groups[1].Value);
             Assert.IsTrue(Regex.IsMatch("ann@example.com", "^(" + expression + ")$"));
             Assert.IsFalse(Regex.IsMatch("ann.example.com", "^(" + expression + ")$"));
+
+            string name = "Bad " + Guid.NewGuid().ToString("N");
+            Assert.IsFalse(browser.Post(Main + "TextBoxName", name, Main + "TextBoxEmail", "ann.example.com", Main + "TextBoxMessage", "Hi",
+                Main + "ButtonSubmit", "Submit").Contains("Thank you for your feedback."));
+            Assert.IsFalse(ViewPartition(DateTime.UtcNow.ToString("MMyyyy")).Page.Contains(name));
+        }
+
+        [TestMethod]
+        public void MarkRepliedWithoutASelectedRowKeepsTheList()
+        {
+            Browser browser = ViewPartition(DateTime.UtcNow.ToString("MMyyyy"));
+            StringAssert.Contains(browser.Post(Main + "ButtonMarkReplied", "Mark selected as replied"), "Data shown for partition: ");
         }
     }
 

@@ -87,5 +87,20 @@ namespace Tests
             Browser browser = SendAndSelect("Trip " + Guid.NewGuid().ToString("N"));
             StringAssert.Contains(browser.Post(Main + "ButtonReject", "Reject"), "Item rejected!");
         }
+
+        [TestMethod]
+        public void NonNumericCostAndApprovalWithoutASelectedRowKeepTheForm()
+        {
+            var browser = new Browser();
+            browser.Get(Site + "NewRequest.aspx");
+            string page = browser.Post(Main + "TextBoxrequester", "jdoe", Main + "TextBoxName", "Trip", Main + "TextBoxCost", "abc",
+                Main + "ButtonRequest", "Send request");
+            Assert.IsFalse(page.Contains("Travel request sent!"));
+            StringAssert.Contains(page, "style=\"color:Red;\">Please enter the cost as a number.");
+
+            browser.Get(Site + "PendingRequests.aspx");
+            Assert.IsFalse(browser.Post(Main + "ButtonApprove", "Approve").Contains("Item approved!"));
+            StringAssert.Contains(browser.Page, "value=\"Approve\"");
+        }
     }
 }

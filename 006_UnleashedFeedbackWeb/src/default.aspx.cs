@@ -27,11 +27,15 @@ namespace UnleashedFeedbackWeb
         }
 
         /// <summary>
-        /// Runs only after the page validators for name, e-mail and message have passed on a normal
-        /// postback.
+        /// Stores the entry only when the page validators for name, e-mail and message have passed.
         /// </summary>
         protected void ButtonSubmit_Click(object sender, EventArgs e)
         {
+            if (!Page.IsValid)
+            {
+                return;
+            }
+
             // Create a new feedback entry
             Feedback newFeedback = new Feedback
             {

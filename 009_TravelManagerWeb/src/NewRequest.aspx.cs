@@ -24,8 +24,12 @@ namespace TravelManagerWeb
 
         protected void ButtonRequest_Click(object sender, EventArgs e)
         {
+            if (!IsValid)
+            {
+                return;
+            }
             // The message id is a new GUID, separate from the reservation id. The cost is parsed
-            // with the current culture, and non-numeric text throws.
+            // with the current culture; the validators refuse empty or non-numeric text.
             TravelRequestMsg msg = new TravelRequestMsg()
             {
                 CreationDate = DateTime.Now,

@@ -27,6 +27,10 @@ namespace TravelManagerWeb
 
         protected void ProcessApproval(bool isApproved,string message)
         {
+        if (GridView1.SelectedRow == null)
+        {
+            return;
+        }
         // The request id is read from the second cell of the selected row, so the column order of
         // GridView1 must keep the id in that position.
         string Id = GridView1.SelectedRow.Cells[1].Text;

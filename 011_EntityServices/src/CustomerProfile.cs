@@ -47,7 +47,10 @@ namespace EntityServices
                 cmd.Parameters.Add(new SqlParameter("id", customerId));
                 cn.Open();
                 SqlDataReader dr = cmd.ExecuteReader();
-                dr.Read();  //let's just assume we found something!
+                if (!dr.Read())
+                {
+                    return null;
+                }
                 Customer customer = new Customer();
                 // ToString turns a NULL column into an empty string, so missing values such as
                 // Region or Fax come back as "" rather than null.

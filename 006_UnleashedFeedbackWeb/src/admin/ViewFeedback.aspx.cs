@@ -55,7 +55,11 @@ namespace UnleashedFeedbackWeb.admin
             // Get the key to look this entity up in Table Storage.
             var tableName = TextBoxPartition.Text;
             // Column 7 of the grid holds the row key; reordering the grid columns changes which
-            // value is sent. Needs a selected row, otherwise SelectedRow is null.
+            // value is sent.
+            if (GridView1.SelectedRow == null)
+            {
+                return;
+            }
             var rowKey = GridView1.SelectedRow.Cells[7].Text;
 
             // Mark it as replied.
