@@ -15,6 +15,10 @@ namespace EvenOddWfUsingActivity
             // prompts again.
             while (!int.TryParse(input, out inputNumber))
             {
+                if (input == null)
+                {
+                    return;
+                }
                 Console.Write("Please enter a valid number: ");
                 input = Console.ReadLine();
             }

@@ -104,6 +104,9 @@ namespace EvenOddWfHostAndClient
                 if ((xamlWriter != null)) {
                     ((System.IDisposable)(xamlWriter)).Dispose();
                 }
+                if ((stream != null)) {
+                    ((System.IDisposable)(stream)).Dispose();
+                }
             }
         }
         

@@ -10,14 +10,17 @@ namespace EvenOddWfHostAndClient
         {
             // Prompt the user for a number to check
             Console.Write("Enter a number: ");
-            // ReadLine returns null at end of input, which TryParse rejects, so the loop below
-            // keeps prompting.
+            // ReadLine returns null at end of input; the program then ends without a result.
             string input = Console.ReadLine();
             int inputNumber;
 
             // Keep prompting the user for valid input
             while (!(int.TryParse(input, out inputNumber)))
             {
+                if (input == null)
+                {
+                    return;
+                }
                 // Accepts only values int.TryParse parses under the current culture, e.g. "-7" or
                 // " 42 ", but not "3.5" or "99999999999".
                 Console.Write("Please enter a valid number: ");

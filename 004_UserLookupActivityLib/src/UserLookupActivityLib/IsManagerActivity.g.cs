@@ -85,6 +85,10 @@ namespace UserLookupActivityLib {
                 if ( xamlWriter != null)
                 {
                        ((IDisposable)(xamlWriter)).Dispose();
+                }
+                if ( stream != null)
+                {
+                       ((IDisposable)(stream)).Dispose();
                 } }
         }
         

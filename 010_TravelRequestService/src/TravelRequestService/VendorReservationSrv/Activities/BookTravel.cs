@@ -81,6 +81,9 @@ namespace TravelRequestService.VendorReservationSrv.Activities {
                 if ((writer != null)) {
                     ((System.IDisposable)(writer)).Dispose();
                 }
+                if ((stream1 != null)) {
+                    ((System.IDisposable)(stream1)).Dispose();
+                }
             }
         }
         
