@@ -49,6 +49,10 @@ namespace UnleashedFeedbackWeb.admin
 
         protected void ButtonMarkReplied_Click(object sender, EventArgs e)
         {
+            if (GridView1.SelectedRow == null)
+            {
+                return;
+            }
             // Mark the selected row as "Reply Sent".
             var dataSource = new FeedbackDataSource();
 
@@ -56,10 +60,6 @@ namespace UnleashedFeedbackWeb.admin
             var tableName = TextBoxPartition.Text;
             // Column 7 of the grid holds the row key; reordering the grid columns changes which
             // value is sent.
-            if (GridView1.SelectedRow == null)
-            {
-                return;
-            }
             var rowKey = GridView1.SelectedRow.Cells[7].Text;
 
             // Mark it as replied.
