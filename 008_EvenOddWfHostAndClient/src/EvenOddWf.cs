@@ -114,11 +114,11 @@ namespace EvenOddWfHostAndClient
         {
             string[] resourceNames = typeof(EvenOddWf).Assembly.GetManifestResourceNames();
             for (int i = 0; (i < resourceNames.Length); i = (i + 1)) {
-                string case1 = resourceNames[i];
+                string resourceName = resourceNames[i];
                 // Matches a name ending in ".EvenOddWf.g.xaml" under any default namespace, or the
                 // bare name; the first match in manifest order wins.
-                if ((case1.Contains(".EvenOddWf.g.xaml") || case1.Equals("EvenOddWf.g.xaml"))) {
-                    return case1;
+                if ((resourceName.Contains(".EvenOddWf.g.xaml") || resourceName.Equals("EvenOddWf.g.xaml"))) {
+                    return resourceName;
                 }
             }
             // Thrown when the markup was not embedded, so the workflow cannot be built at all.

@@ -69,20 +69,20 @@ namespace XamlStaticHelperNamespace {
         }
         
         private static System.Reflection.Assembly Load(string assemblyNameVal) {
-            System.Reflection.AssemblyName an = new System.Reflection.AssemblyName(assemblyNameVal);
-            byte[] token = an.GetPublicKeyToken();
-            System.Reflection.Assembly assmbly = null;
+            System.Reflection.AssemblyName assemblyName = new System.Reflection.AssemblyName(assemblyNameVal);
+            byte[] token = assemblyName.GetPublicKeyToken();
+            System.Reflection.Assembly assembly = null;
             try {
-                assmbly = System.Reflection.Assembly.Load(an.FullName);
+                assembly = System.Reflection.Assembly.Load(assemblyName.FullName);
             }
             catch (System.Exception ) {
-                System.Reflection.AssemblyName partialAN = new System.Reflection.AssemblyName(an.Name);
+                System.Reflection.AssemblyName partialAssemblyName = new System.Reflection.AssemblyName(assemblyName.Name);
                 if ((token != null)) {
-                    partialAN.SetPublicKeyToken(token);
+                    partialAssemblyName.SetPublicKeyToken(token);
                 }
-                assmbly = System.Reflection.Assembly.Load(partialAN);
+                assembly = System.Reflection.Assembly.Load(partialAssemblyName);
             }
-            return assmbly;
+            return assembly;
         }
     }
 

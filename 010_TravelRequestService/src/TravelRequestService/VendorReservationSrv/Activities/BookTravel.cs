@@ -53,22 +53,22 @@ namespace TravelRequestService.VendorReservationSrv.Activities {
                 return;
             }
             _contentLoaded = true;
-            string resourceLocater = this.FindResource();
-            System.IO.Stream stream1 = typeof(BookTravel).Assembly.GetManifestResourceStream(resourceLocater);
+            string resourceLocator = this.FindResource();
+            System.IO.Stream stream = typeof(BookTravel).Assembly.GetManifestResourceStream(resourceLocator);
             System.Xml.XmlReader reader = null;
             System.Xaml.XamlReader xamlReader = null;
             System.Xaml.XamlObjectWriter writer = null;
             try {
                 System.Xaml.XamlSchemaContext schemaContext = XamlStaticHelperNamespace._XamlStaticHelper.SchemaContext;
-                reader = System.Xml.XmlReader.Create(stream1);
-                System.Xaml.XamlXmlReaderSettings settings0 = new System.Xaml.XamlXmlReaderSettings();
-                settings0.LocalAssembly = System.Reflection.Assembly.GetExecutingAssembly();
-                settings0.AllowProtectedMembersOnRoot = true;
-                xamlReader = new System.Xaml.XamlXmlReader(reader, schemaContext, settings0);
-                System.Xaml.XamlObjectWriterSettings settings1 = new System.Xaml.XamlObjectWriterSettings();
-                settings1.RootObjectInstance = this;
-                settings1.AccessLevel = System.Xaml.Permissions.XamlAccessLevel.PrivateAccessTo(typeof(BookTravel));
-                writer = new System.Xaml.XamlObjectWriter(schemaContext, settings1);
+                reader = System.Xml.XmlReader.Create(stream);
+                System.Xaml.XamlXmlReaderSettings readerSettings = new System.Xaml.XamlXmlReaderSettings();
+                readerSettings.LocalAssembly = System.Reflection.Assembly.GetExecutingAssembly();
+                readerSettings.AllowProtectedMembersOnRoot = true;
+                xamlReader = new System.Xaml.XamlXmlReader(reader, schemaContext, readerSettings);
+                System.Xaml.XamlObjectWriterSettings writerSettings = new System.Xaml.XamlObjectWriterSettings();
+                writerSettings.RootObjectInstance = this;
+                writerSettings.AccessLevel = System.Xaml.Permissions.XamlAccessLevel.PrivateAccessTo(typeof(BookTravel));
+                writer = new System.Xaml.XamlObjectWriter(schemaContext, writerSettings);
                 System.Xaml.XamlServices.Transform(xamlReader, writer);
             }
             finally {
@@ -81,8 +81,8 @@ namespace TravelRequestService.VendorReservationSrv.Activities {
                 if ((writer != null)) {
                     ((System.IDisposable)(writer)).Dispose();
                 }
-                if ((stream1 != null)) {
-                    ((System.IDisposable)(stream1)).Dispose();
+                if ((stream != null)) {
+                    ((System.IDisposable)(stream)).Dispose();
                 }
             }
         }
@@ -91,12 +91,12 @@ namespace TravelRequestService.VendorReservationSrv.Activities {
             string[] resourceNames = typeof(BookTravel).Assembly.GetManifestResourceNames();
             string xamlLocation = ".TravelRequestService.VendorReservationSrv.ITravelBooking.BookTravel.g.xaml";
             for (int resourceIndex = 0; (resourceIndex < resourceNames.Length); resourceIndex = (resourceIndex + 1)) {
-                string tempLocation = resourceNames[resourceIndex];
+                string resourceName = resourceNames[resourceIndex];
                 // Manifest names carry the default namespace as a prefix, so any name containing
                 // this suffix matches; a name with no prefix must equal the suffix without its
                 // leading dot.
-                if ((tempLocation.Contains(xamlLocation) || tempLocation.Equals(xamlLocation.Substring(1)))) {
-                    return tempLocation;
+                if ((resourceName.Contains(xamlLocation) || resourceName.Equals(xamlLocation.Substring(1)))) {
+                    return resourceName;
                 }
             }
             throw new System.InvalidOperationException("Resource not found.");
