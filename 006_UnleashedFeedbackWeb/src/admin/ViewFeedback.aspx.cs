@@ -57,13 +57,13 @@ namespace UnleashedFeedbackWeb.admin
             var dataSource = new FeedbackDataSource();
 
             // Get the key to look this entity up in Table Storage.
-            var tableName = TextBoxPartition.Text;
+            var partition = TextBoxPartition.Text;
             // Column 7 of the grid holds the row key; reordering the grid columns changes which
             // value is sent.
             var rowKey = GridView1.SelectedRow.Cells[7].Text;
 
             // Mark it as replied.
-            dataSource.SetReplySent(tableName, rowKey);
+            dataSource.SetReplySent(partition, rowKey);
 
             // Finished.
             PanelMain.Visible = false;
