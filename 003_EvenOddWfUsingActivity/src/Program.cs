@@ -31,8 +31,7 @@ namespace EvenOddWfUsingActivity
         private static String EvenOddWfHost(int toCheck) {
             // toCheck converts implicitly to an InArgument<int>. Invoke runs the workflow
             // synchronously and returns its string Result.
-            var result = WorkflowInvoker.Invoke(new EvenOddWfActivity { NumberToCheck = toCheck });
-            return result;
+            return WorkflowInvoker.Invoke(new EvenOddWfActivity { NumberToCheck = toCheck });
         }
     }
 }
